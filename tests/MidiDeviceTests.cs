@@ -1,26 +1,19 @@
 using System;
-using System.IO;
 using NAudio;
 using Xunit;
 
 namespace MidiStylusLibrary.Tests
 {
     /// <summary>
-    /// MidiDevice through the real NAudio and the stand-in device, which logs to MIDI_OUT_LOG.
+    /// MidiDevice through the real NAudio and the stand-in device.
     /// </summary>
     public class MidiDeviceTests : IDisposable
     {
-        private readonly string _log = Path.GetTempFileName();
-
-        public MidiDeviceTests()
-        {
-            Environment.SetEnvironmentVariable("MIDI_OUT_LOG", _log);
-        }
+        private readonly MidiOutLog _log = new MidiOutLog();
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("MIDI_OUT_LOG", null);
-            File.Delete(_log);
+            _log.Dispose();
         }
 
         [Fact]
@@ -31,7 +24,7 @@ namespace MidiStylusLibrary.Tests
             device.ControlChange(1, 7, 100);
             device.CloseMIDI();
 
-            Assert.Equal(new[] { "B0 07 64" }, File.ReadAllLines(_log));
+            Assert.Equal(new[] { "B0 07 64" }, _log.Lines());
         }
 
         [Fact]
@@ -48,7 +41,7 @@ namespace MidiStylusLibrary.Tests
 
             device.ControlChange(1, 7, 100);
 
-            Assert.Empty(File.ReadAllLines(_log));
+            Assert.Empty(_log.Lines());
         }
     }
 }

@@ -4,7 +4,7 @@ using Microsoft.StylusInput;
 using Microsoft.StylusInput.PluginData;
 using Xunit;
 
-// The plugins write to the console, which SimpleStylusTests captures: no two tests run at once.
+// Tests capture the console and point MIDI_OUT_LOG at files of their own: no two tests run at once.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace MidiStylusLibrary.Tests
