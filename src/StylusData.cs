@@ -115,7 +115,7 @@ namespace MidiStylusLibrary
 
             // Graphics is created only to read the control's DPI for the HIMETRIC-to-pixel
             // conversion, so the control must be non-null and have a handle.
-            Graphics g = attachedControl.CreateGraphics();
+            using (Graphics g = attachedControl.CreateGraphics())
 
                 // Packets arrive flattened, PacketPropertyCount values per packet, so i steps by
                 // that count; the bound stops a trailing partial packet from being read, and after
@@ -149,7 +149,7 @@ namespace MidiStylusLibrary
 
             // Same conversion as in Packets, so a touch sets position and pressure before any
             // movement packets arrive.
-            Graphics g = attachedControl.CreateGraphics();
+            using (Graphics g = attachedControl.CreateGraphics())
 
                 // Same flattened-packet layout and stride as in Packets.
                 for (int i = 0; i <= stylusData.Count - stylusData.PacketPropertyCount; i = i + stylusData.PacketPropertyCount)
