@@ -109,9 +109,8 @@ namespace MidiStylusLibrary
         /// <param name="data">Data</param>
         public void Packets(RealTimeStylus sender, PacketsData data)
         {
-            var stylusData = data;
-            System.Console.WriteLine("Number of Packets: " + stylusData.Count.ToString());
-            System.Console.WriteLine("Properties per packet: " + stylusData.PacketPropertyCount.ToString());
+            Console.WriteLine("Number of Packets: " + data.Count.ToString());
+            Console.WriteLine("Properties per packet: " + data.PacketPropertyCount.ToString());
 
             // Graphics is created only to read the control's DPI for the HIMETRIC-to-pixel
             // conversion, so the control must be non-null and have a handle.
@@ -120,20 +119,20 @@ namespace MidiStylusLibrary
                 // Packets arrive flattened, PacketPropertyCount values per packet, so i steps by
                 // that count; the bound stops a trailing partial packet from being read, and after
                 // the loop only the last packet's values remain in the properties.
-                for (int i = 0; i <= stylusData.Count - stylusData.PacketPropertyCount; i = i + stylusData.PacketPropertyCount)
+                for (int i = 0; i <= data.Count - data.PacketPropertyCount; i = i + data.PacketPropertyCount)
                 {
                     // Packet coordinates are in HIMETRIC (0.01 mm), so dividing by 2540
                     // (hundredths of a millimetre per inch) and multiplying by DPI gives pixels;
                     // at 96 DPI a raw X of 2540 becomes 96.
-                    XValue = (int)(g.DpiX * stylusData[i] / 2540.0f);
-                    YValue = (int)(g.DpiY * stylusData[i + 1] / 2540.0f);
+                    XValue = (int)(g.DpiX * data[i] / 2540.0f);
+                    YValue = (int)(g.DpiY * data[i + 1] / 2540.0f);
 
                     // Two props means x & y only
-                    if (stylusData.PacketPropertyCount > 2)
+                    if (data.PacketPropertyCount > 2)
                     {
                         // Pressure is only updated when the packet carries a third property;
                         // otherwise the previous pressure value is kept.
-                        Pressure = stylusData[i + 2];
+                        Pressure = data[i + 2];
                     }
                 }
         }
@@ -145,22 +144,20 @@ namespace MidiStylusLibrary
         /// <param name="data">Data</param>
         public void StylusDown(RealTimeStylus sender, StylusDownData data)
         {
-            var stylusData = data;
-
             // Same conversion as in Packets, so a touch sets position and pressure before any
             // movement packets arrive.
             using (Graphics g = attachedControl.CreateGraphics())
 
                 // Same flattened-packet layout and stride as in Packets.
-                for (int i = 0; i <= stylusData.Count - stylusData.PacketPropertyCount; i = i + stylusData.PacketPropertyCount)
+                for (int i = 0; i <= data.Count - data.PacketPropertyCount; i = i + data.PacketPropertyCount)
                 {
-                    XValue = (int)(g.DpiX * stylusData[i] / 2540.0f);
-                    YValue = (int)(g.DpiY * stylusData[i + 1] / 2540.0f);
+                    XValue = (int)(g.DpiX * data[i] / 2540.0f);
+                    YValue = (int)(g.DpiY * data[i + 1] / 2540.0f);
 
                     // Two props means x & y only
-                    if (stylusData.PacketPropertyCount > 2)
+                    if (data.PacketPropertyCount > 2)
                     {
-                        Pressure = stylusData[i + 2];
+                        Pressure = data[i + 2];
                     }
                 }
         }
