@@ -39,8 +39,7 @@ namespace MidiStylusLibrary
             {
                 // Element names written here must match those read in LoadConfiguration, including
                 // MIDIChannel for ChannelNumber.
-                XName name = "MidiStylusSettings";
-                XElement xElement = new XElement(name,
+                XElement xElement = new XElement("MidiStylusSettings",
                         new XElement("MIDIChannel", ChannelNumber.ToString()),
                         new XElement("DeviceNumber", DeviceNumber.ToString()),
                         new XElement("XControlNumber", XControlNumber.ToString()),
